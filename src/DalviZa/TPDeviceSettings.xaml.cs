@@ -87,7 +87,7 @@ namespace DalviZa
         private static string str4PressActionRegName = "4TapFunc";
 
         private static int _nTouchGuardSetting;
-        private static string strTouchGuardRegName = "TouchGuardLevel ";
+        private static string strTouchGuardRegName = "TouchGuardLevel";
 
         private static int GetSettingFromReg(RegistryKey rKeyCurrentDevice, string strRegValueName)
         {

@@ -627,7 +627,7 @@ namespace DalviZa
 	        if (objValue != null)
 	            this.SetPointingSpeedSetting((int)objValue);
 	        else
-	            this.SetPointingSpeedSetting(TPDeviceDefaults.nPointingSpeed);
+	            this.SetPointingSpeedSetting(TPDeviceDefaults.nPointingSpeed * GPSettings.MotionSpeed_Base);
 	    }
 	    public void SetPointingSpeedSetting(int value)
 	    {
