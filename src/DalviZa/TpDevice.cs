@@ -211,7 +211,8 @@ namespace DalviZa
 	            }
 
 	            if (strRegSubKeyName != "")
-	                objSetting = rKeyCurrentDevice.OpenSubKey(strRegSubKeyName).GetValue(strRegValueName);
+	                using (RegistryKey rKeySub = rKeyCurrentDevice.OpenSubKey(strRegSubKeyName))
+	                    objSetting = rKeySub.GetValue(strRegValueName);
 	            else
 	                objSetting = rKeyCurrentDevice.GetValue(strRegValueName);
 
