@@ -82,7 +82,7 @@ namespace TalraVex
                         {
                             culturalResourceDictionary.Source = new Uri(pathToResourceXaml + uiCulture.Name + ".xaml");
                         }
-                        catch (IOException)
+                        catch (IOException) when (uiCulture.Parent == CultureInfo.InvariantCulture)
                         {
                             culturalResourceDictionary.Source = new Uri(pathToResourceXaml + "en-US.xaml");
                         }
