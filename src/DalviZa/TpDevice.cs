@@ -112,51 +112,51 @@ namespace DalviZa
 	    private bool _bEnableInertialMovement;
 
 	    private int _n3FlicksAction;
-	    private bool _n3FlicksEnable;
+	    private bool _b3FlicksEnable;
 
 	    private String _str3FlickUpActionPath;
 	    private int _n3FlickUpAction;
-	    private bool _n3FlickUpEnable;
+	    private bool _b3FlickUpEnable;
 
 	    private String _str3FlickDownActionPath;
 	    private int _n3FlickDownAction;
-	    private bool _n3FlickDownEnable;
+	    private bool _b3FlickDownEnable;
 
 	    private String _str3FlickLeftActionPath;
 	    private int _n3FlickLeftAction;
-	    private bool _n3FlickLeftEnable;
+	    private bool _b3FlickLeftEnable;
 
 	    private String _str3FlickRightActionPath;
 	    private int _n3FlickRightAction;
-	    private bool _n3FlickRightEnable;
+	    private bool _b3FlickRightEnable;
 
 	    private String _str3PressActionPath;
 	    private int _n3PressAction;
-	    private bool _n3PressEnable;
+	    private bool _b3PressEnable;
 
 
 	    private int _n4FlicksAction;
-	    private bool _n4FlicksEnable;
+	    private bool _b4FlicksEnable;
 
 	    private String _str4FlickUpActionPath;
 	    private int _n4FlickUpAction;
-	    private bool _n4FlickUpEnable;
+	    private bool _b4FlickUpEnable;
 
 	    private String _str4FlickDownActionPath;
 	    private int _n4FlickDownAction;
-	    private bool _n4FlickDownEnable;
+	    private bool _b4FlickDownEnable;
 
 	    private String _str4FlickLeftActionPath;
 	    private int _n4FlickLeftAction;
-	    private bool _n4FlickLeftEnable;
+	    private bool _b4FlickLeftEnable;
 
 	    private String _str4FlickRightActionPath;
 	    private int _n4FlickRightAction;
-	    private bool _n4FlickRightEnable;
+	    private bool _b4FlickRightEnable;
 
 	    private String _str4PressActionPath;
 	    private int _n4PressAction;
-	    private bool _n4PressEnable;
+	    private bool _b4PressEnable;
 		
 		private int _nTouchGuardSetting;
 
@@ -1132,11 +1132,11 @@ namespace DalviZa
 
 	        try
 	        {
-	            _n3FlicksEnable = (int)GetSettingFromReg(rKeyCurrentDevice, @"Gesture", str3FlicksEnableRegName) != 0; // throw if failed
+	            _b3FlicksEnable = (int)GetSettingFromReg(rKeyCurrentDevice, @"Gesture", str3FlicksEnableRegName) != 0; // throw if failed
 	        }
 	        catch
 	        {
-	            _n3FlicksEnable = true;   //this part for compatibility of older driver
+	            _b3FlicksEnable = true;   //this part for compatibility of older driver
 	            DbgOut.WriteLineIf(true, "Read registry error " + str3FlicksEnableRegName);
 	        }
 	    }
@@ -1145,7 +1145,7 @@ namespace DalviZa
 	    {
 	        get
 	        {
-	            if (_n3FlicksEnable == false) return 0;
+	            if (_b3FlicksEnable == false) return 0;
 	            return this._n3FlicksAction;
 
 	        }
@@ -1157,10 +1157,10 @@ namespace DalviZa
 	                SaveSettingToReg(this._n3FlicksAction, @"Gesture", str3FlicksActionRegName);
 	            }
 
-	            if (this._n3FlicksEnable != (this._n3FlicksAction != 0))
+	            if (this._b3FlicksEnable != (this._n3FlicksAction != 0))
 	            {
-	                this._n3FlicksEnable = (this._n3FlicksAction != 0);
-	                SaveSettingToReg(this._n3FlicksEnable ? 1 : 0, @"Gesture", str3FlicksEnableRegName);
+	                this._b3FlicksEnable = (this._n3FlicksAction != 0);
+	                SaveSettingToReg(this._b3FlicksEnable ? 1 : 0, @"Gesture", str3FlicksEnableRegName);
 	            }
 	        }
 	    }
@@ -1191,11 +1191,11 @@ namespace DalviZa
 	        
             try
 	        {
-	            _n3FlickUpEnable = (int)GetSettingFromReg(rKeyCurrentDevice, @"Gesture", str3FlickUpEnableRegName) != 0; // throw if failed
+	            _b3FlickUpEnable = (int)GetSettingFromReg(rKeyCurrentDevice, @"Gesture", str3FlickUpEnableRegName) != 0; // throw if failed
 	        }
 	        catch
 	        {
-	            _n3FlickUpEnable = true;   // this part for compatibility of older driver
+	            _b3FlickUpEnable = true;   // this part for compatibility of older driver
 	            DbgOut.WriteLineIf(true, "Read registry error " + str3FlickUpEnableRegName);
 	        }
 
@@ -1207,7 +1207,7 @@ namespace DalviZa
 	    {
 	        get
 	        {
-	            if (_n3FlickUpEnable == false) return 0;
+	            if (_b3FlickUpEnable == false) return 0;
 	            return this._n3FlickUpAction;
 	        }
 	        set
@@ -1218,10 +1218,10 @@ namespace DalviZa
 	                SaveSettingToReg(this._n3FlickUpAction, @"Gesture", str3FlickUpActionRegName);
 	            }
 
-	            if (this._n3FlickUpEnable != (this._n3FlickUpAction != 0))
+	            if (this._b3FlickUpEnable != (this._n3FlickUpAction != 0))
 	            {
-	                this._n3FlickUpEnable = (this._n3FlickUpAction != 0);
-	                SaveSettingToReg(this._n3FlickUpEnable ? 1 : 0, @"Gesture", str3FlickUpEnableRegName);
+	                this._b3FlickUpEnable = (this._n3FlickUpAction != 0);
+	                SaveSettingToReg(this._b3FlickUpEnable ? 1 : 0, @"Gesture", str3FlickUpEnableRegName);
 	            }
 
 	            if (value == 6)
@@ -1255,11 +1255,11 @@ namespace DalviZa
 
             try
             {
-                _n3FlickDownEnable = (int)GetSettingFromReg(rKeyCurrentDevice, @"Gesture", str3FlickDownEnableRegName) != 0; // throw if failed
+                _b3FlickDownEnable = (int)GetSettingFromReg(rKeyCurrentDevice, @"Gesture", str3FlickDownEnableRegName) != 0; // throw if failed
             }
             catch
             {
-                _n3FlickDownEnable = true;   // this part for compatibility of older driver
+                _b3FlickDownEnable = true;   // this part for compatibility of older driver
                 DbgOut.WriteLineIf(true, "Read registry error " + str3FlickDownEnableRegName);
             }
 	        
@@ -1271,7 +1271,7 @@ namespace DalviZa
 	    {
 	        get
 	        {
-	            if (_n3FlickDownEnable == false) return 0;
+	            if (_b3FlickDownEnable == false) return 0;
 	            return this._n3FlickDownAction;
 
 	        }
@@ -1283,10 +1283,10 @@ namespace DalviZa
 	                SaveSettingToReg(this._n3FlickDownAction, @"Gesture", str3FlickDownActionRegName);
 	            }
 
-	            if (this._n3FlickDownEnable != (this._n3FlickDownAction != 0))
+	            if (this._b3FlickDownEnable != (this._n3FlickDownAction != 0))
 	            {
-	                this._n3FlickDownEnable = (this._n3FlickDownAction != 0);
-	                SaveSettingToReg(this._n3FlickDownEnable ? 1 : 0, @"Gesture", str3FlickDownEnableRegName);
+	                this._b3FlickDownEnable = (this._n3FlickDownAction != 0);
+	                SaveSettingToReg(this._b3FlickDownEnable ? 1 : 0, @"Gesture", str3FlickDownEnableRegName);
 	            }
 
 	            if (value == 6)
@@ -1320,11 +1320,11 @@ namespace DalviZa
 
             try
             {
-                _n3FlickLeftEnable = (int)GetSettingFromReg(rKeyCurrentDevice, @"Gesture", str3FlickLeftEnableRegName) != 0; // throw if failed
+                _b3FlickLeftEnable = (int)GetSettingFromReg(rKeyCurrentDevice, @"Gesture", str3FlickLeftEnableRegName) != 0; // throw if failed
             }
             catch
             {
-                _n3FlickLeftEnable = true;   // this part for compatibility of older driver
+                _b3FlickLeftEnable = true;   // this part for compatibility of older driver
                 DbgOut.WriteLineIf(true, "Read registry error " + str3FlickLeftEnableRegName);
             }
 	        
@@ -1336,7 +1336,7 @@ namespace DalviZa
 	    {
 	        get
 	        {
-	            if (_n3FlickLeftEnable == false) return 0;
+	            if (_b3FlickLeftEnable == false) return 0;
 	            return this._n3FlickLeftAction;
 
 	        }
@@ -1348,10 +1348,10 @@ namespace DalviZa
 	                SaveSettingToReg(this._n3FlickLeftAction, @"Gesture", str3FlickLeftActionRegName);
 	            }
 
-	            if (this._n3FlickLeftEnable != (this._n3FlickLeftAction != 0))
+	            if (this._b3FlickLeftEnable != (this._n3FlickLeftAction != 0))
 	            {
-	                this._n3FlickLeftEnable = (this._n3FlickLeftAction != 0);
-	                SaveSettingToReg(this._n3FlickLeftEnable ? 1 : 0, @"Gesture", str3FlickLeftEnableRegName);
+	                this._b3FlickLeftEnable = (this._n3FlickLeftAction != 0);
+	                SaveSettingToReg(this._b3FlickLeftEnable ? 1 : 0, @"Gesture", str3FlickLeftEnableRegName);
 	            }
 
 	            if (value == 6)
@@ -1385,11 +1385,11 @@ namespace DalviZa
 
             try
             {
-                _n3FlickRightEnable = (int)GetSettingFromReg(rKeyCurrentDevice, @"Gesture", str3FlickRightEnableRegName) != 0; // throw if failed
+                _b3FlickRightEnable = (int)GetSettingFromReg(rKeyCurrentDevice, @"Gesture", str3FlickRightEnableRegName) != 0; // throw if failed
             }
             catch
             {
-                _n3FlickRightEnable = true;   // this part for compatibility of older driver
+                _b3FlickRightEnable = true;   // this part for compatibility of older driver
                 DbgOut.WriteLineIf(true, "Read registry error " + str3FlickRightEnableRegName);
             }
 	        
@@ -1401,7 +1401,7 @@ namespace DalviZa
 	    {
 	        get
 	        {
-	            if (_n3FlickRightEnable == false) return 0;
+	            if (_b3FlickRightEnable == false) return 0;
 	            return this._n3FlickRightAction;
 
 	        }
@@ -1413,10 +1413,10 @@ namespace DalviZa
 	                SaveSettingToReg(this._n3FlickRightAction, @"Gesture", str3FlickRightActionRegName);
 	            }
 
-	            if (this._n3FlickRightEnable != (this._n3FlickRightAction != 0))
+	            if (this._b3FlickRightEnable != (this._n3FlickRightAction != 0))
 	            {
-	                this._n3FlickRightEnable = (this._n3FlickRightAction != 0);
-	                SaveSettingToReg(this._n3FlickRightEnable ? 1 : 0, @"Gesture", str3FlickRightEnableRegName);
+	                this._b3FlickRightEnable = (this._n3FlickRightAction != 0);
+	                SaveSettingToReg(this._b3FlickRightEnable ? 1 : 0, @"Gesture", str3FlickRightEnableRegName);
 	            }
 
 	            if (value == 6)
@@ -1451,11 +1451,11 @@ namespace DalviZa
 
             try
             {
-                _n3PressEnable = (int)GetSettingFromReg(rKeyCurrentDevice, @"Gesture", str3PressEnableRegName) != 0; // throw if failed
+                _b3PressEnable = (int)GetSettingFromReg(rKeyCurrentDevice, @"Gesture", str3PressEnableRegName) != 0; // throw if failed
             }
             catch
             {
-                _n3PressEnable = true;   // this part for compatibility of older driver
+                _b3PressEnable = true;   // this part for compatibility of older driver
                 DbgOut.WriteLineIf(true, "Read registry error " + str3PressEnableRegName);
             }
 
@@ -1467,7 +1467,7 @@ namespace DalviZa
 	    {
 	        get
 	        {
-	            if (_n3PressEnable == false) return 0;
+	            if (_b3PressEnable == false) return 0;
 	            return this._n3PressAction;
 
 	        }
@@ -1479,10 +1479,10 @@ namespace DalviZa
 	                SaveSettingToReg(this._n3PressAction, @"Gesture", str3PressActionRegName);
 	            }
 
-	            if (this._n3PressEnable != (this._n3PressAction != 0))
+	            if (this._b3PressEnable != (this._n3PressAction != 0))
 	            {
-	                this._n3PressEnable = (this._n3PressAction != 0);
-	                SaveSettingToReg(this._n3PressEnable ? 1 : 0, @"Gesture", str3PressEnableRegName);
+	                this._b3PressEnable = (this._n3PressAction != 0);
+	                SaveSettingToReg(this._b3PressEnable ? 1 : 0, @"Gesture", str3PressEnableRegName);
 	            }
 
 	            if (value == 6)
@@ -1505,11 +1505,11 @@ namespace DalviZa
 
             try
             {
-                _n4FlicksEnable = (int)GetSettingFromReg(rKeyCurrentDevice, @"Gesture", str4FlicksEnableRegName) != 0; // throw if failed
+                _b4FlicksEnable = (int)GetSettingFromReg(rKeyCurrentDevice, @"Gesture", str4FlicksEnableRegName) != 0; // throw if failed
             }
             catch
             {
-                _n4FlicksEnable = true;   // this part for compatibility of older driver
+                _b4FlicksEnable = true;   // this part for compatibility of older driver
                 DbgOut.WriteLineIf(true, "Read registry error " + str4FlicksEnableRegName);
             }
 	    }
@@ -1518,7 +1518,7 @@ namespace DalviZa
 	    {
 	        get
 	        {
-	            if (_n4FlicksEnable == false) return 0;
+	            if (_b4FlicksEnable == false) return 0;
 	            return this._n4FlicksAction;
 
 	        }
@@ -1530,10 +1530,10 @@ namespace DalviZa
 	                SaveSettingToReg(this._n4FlicksAction, @"Gesture", str4FlicksActionRegName);
 	            }
 
-	            if (this._n4FlicksEnable != (this._n4FlicksAction != 0))
+	            if (this._b4FlicksEnable != (this._n4FlicksAction != 0))
 	            {
-	                this._n4FlicksEnable = (this._n4FlicksAction != 0);
-	                SaveSettingToReg(this._n4FlicksEnable ? 1 : 0, @"Gesture", str4FlicksEnableRegName);
+	                this._b4FlicksEnable = (this._n4FlicksAction != 0);
+	                SaveSettingToReg(this._b4FlicksEnable ? 1 : 0, @"Gesture", str4FlicksEnableRegName);
 	            }
 	        }
 	    }
@@ -1564,11 +1564,11 @@ namespace DalviZa
 
             try
             {
-                _n4FlickUpEnable = (int)GetSettingFromReg(rKeyCurrentDevice, @"Gesture", str4FlickUpEnableRegName) != 0; // throw if failed
+                _b4FlickUpEnable = (int)GetSettingFromReg(rKeyCurrentDevice, @"Gesture", str4FlickUpEnableRegName) != 0; // throw if failed
             }
             catch
             {
-                _n4FlickUpEnable = true;   // this part for compatibility of older driver
+                _b4FlickUpEnable = true;   // this part for compatibility of older driver
                 DbgOut.WriteLineIf(true, "Read registry error " + str4FlickUpEnableRegName);
             }
 	        
@@ -1580,7 +1580,7 @@ namespace DalviZa
 	    {
 	        get
 	        {
-	            if (_n4FlickUpEnable == false) return 0;
+	            if (_b4FlickUpEnable == false) return 0;
 	            return this._n4FlickUpAction;
 
 	        }
@@ -1592,10 +1592,10 @@ namespace DalviZa
 	                SaveSettingToReg(this._n4FlickUpAction, @"Gesture", str4FlickUpActionRegName);
 	            }
 
-	            if (this._n4FlickUpEnable != (this._n4FlickUpAction != 0))
+	            if (this._b4FlickUpEnable != (this._n4FlickUpAction != 0))
 	            {
-	                this._n4FlickUpEnable = (this._n4FlickUpAction != 0);
-	                SaveSettingToReg(this._n4FlickUpEnable ? 1 : 0, @"Gesture", str4FlickUpEnableRegName);
+	                this._b4FlickUpEnable = (this._n4FlickUpAction != 0);
+	                SaveSettingToReg(this._b4FlickUpEnable ? 1 : 0, @"Gesture", str4FlickUpEnableRegName);
 	            }
 
 	            if (value == 6)
@@ -1629,11 +1629,11 @@ namespace DalviZa
 
             try
             {
-                _n4FlickDownEnable = (int)GetSettingFromReg(rKeyCurrentDevice, @"Gesture", str4FlickDownEnableRegName) != 0; // throw if failed
+                _b4FlickDownEnable = (int)GetSettingFromReg(rKeyCurrentDevice, @"Gesture", str4FlickDownEnableRegName) != 0; // throw if failed
             }
             catch
             {
-                _n4FlickDownEnable = true;   // this part for compatibility of older driver
+                _b4FlickDownEnable = true;   // this part for compatibility of older driver
                 DbgOut.WriteLineIf(true, "Read registry error " + str4FlickDownEnableRegName);
             }
 	        
@@ -1645,7 +1645,7 @@ namespace DalviZa
 	    {
 	        get
 	        {
-	            if (_n4FlickDownEnable == false) return 0;
+	            if (_b4FlickDownEnable == false) return 0;
 	            return this._n4FlickDownAction;
 
 	        }
@@ -1657,10 +1657,10 @@ namespace DalviZa
 	                SaveSettingToReg(this._n4FlickDownAction, @"Gesture", str4FlickDownActionRegName);
 	            }
 
-	            if (this._n4FlickDownEnable != (this._n4FlickDownAction != 0))
+	            if (this._b4FlickDownEnable != (this._n4FlickDownAction != 0))
 	            {
-	                this._n4FlickDownEnable = (this._n4FlickDownAction != 0);
-	                SaveSettingToReg(this._n4FlickDownEnable ? 1 : 0, @"Gesture", str4FlickDownEnableRegName);
+	                this._b4FlickDownEnable = (this._n4FlickDownAction != 0);
+	                SaveSettingToReg(this._b4FlickDownEnable ? 1 : 0, @"Gesture", str4FlickDownEnableRegName);
 	            }
 
 	            if (value == 6)
@@ -1694,11 +1694,11 @@ namespace DalviZa
 
             try
             {
-                _n4FlickLeftEnable = (int)GetSettingFromReg(rKeyCurrentDevice, @"Gesture", str4FlickLeftEnableRegName) != 0; // throw if failed
+                _b4FlickLeftEnable = (int)GetSettingFromReg(rKeyCurrentDevice, @"Gesture", str4FlickLeftEnableRegName) != 0; // throw if failed
             }
             catch
             {
-                _n4FlickLeftEnable = true;   // this part for compatibility of older driver
+                _b4FlickLeftEnable = true;   // this part for compatibility of older driver
                 DbgOut.WriteLineIf(true, "Read registry error " + str4FlickLeftEnableRegName);
             }
 	        
@@ -1710,7 +1710,7 @@ namespace DalviZa
 	    {
 	        get
 	        {
-	            if (_n4FlickLeftEnable == false) return 0;
+	            if (_b4FlickLeftEnable == false) return 0;
 	            return this._n4FlickLeftAction;
 
 	        }
@@ -1722,10 +1722,10 @@ namespace DalviZa
 	                SaveSettingToReg(this._n4FlickLeftAction, @"Gesture", str4FlickLeftActionRegName);
 	            }
 
-	            if (this._n4FlickLeftEnable != (this._n4FlickLeftAction != 0))
+	            if (this._b4FlickLeftEnable != (this._n4FlickLeftAction != 0))
 	            {
-	                this._n4FlickLeftEnable = (this._n4FlickLeftAction != 0);
-	                SaveSettingToReg(this._n4FlickLeftEnable ? 1 : 0, @"Gesture", str4FlickLeftEnableRegName);
+	                this._b4FlickLeftEnable = (this._n4FlickLeftAction != 0);
+	                SaveSettingToReg(this._b4FlickLeftEnable ? 1 : 0, @"Gesture", str4FlickLeftEnableRegName);
 	            }
 
 	            if (value == 6)
@@ -1759,11 +1759,11 @@ namespace DalviZa
 
             try
             {
-                _n4FlickRightEnable = (int)GetSettingFromReg(rKeyCurrentDevice, @"Gesture", str4FlickRightEnableRegName) != 0; // throw if failed
+                _b4FlickRightEnable = (int)GetSettingFromReg(rKeyCurrentDevice, @"Gesture", str4FlickRightEnableRegName) != 0; // throw if failed
             }
             catch
             {
-                _n4FlickRightEnable = true;   // this part for compatibility of older driver
+                _b4FlickRightEnable = true;   // this part for compatibility of older driver
                 DbgOut.WriteLineIf(true, "Read registry error " + str4FlickRightEnableRegName);
             }
 	        
@@ -1775,7 +1775,7 @@ namespace DalviZa
 	    {
 	        get
 	        {
-	            if (_n4FlickRightEnable == false) return 0;
+	            if (_b4FlickRightEnable == false) return 0;
 	            return this._n4FlickRightAction;
 
 	        }
@@ -1787,10 +1787,10 @@ namespace DalviZa
 	                SaveSettingToReg(this._n4FlickRightAction, @"Gesture", str4FlickRightActionRegName);
 	            }
 
-	            if (this._n4FlickRightEnable != (this._n4FlickRightAction != 0))
+	            if (this._b4FlickRightEnable != (this._n4FlickRightAction != 0))
 	            {
-	                this._n4FlickRightEnable = (this._n4FlickRightAction != 0);
-	                SaveSettingToReg(this._n4FlickRightEnable ? 1 : 0, @"Gesture", str4FlickRightEnableRegName);
+	                this._b4FlickRightEnable = (this._n4FlickRightAction != 0);
+	                SaveSettingToReg(this._b4FlickRightEnable ? 1 : 0, @"Gesture", str4FlickRightEnableRegName);
 	            }
 
 	            if (value == 6)
@@ -1825,11 +1825,11 @@ namespace DalviZa
 
             try
             {
-                _n4PressEnable = (int)GetSettingFromReg(rKeyCurrentDevice, @"Gesture", str4PressEnableRegName) != 0; // throw if failed
+                _b4PressEnable = (int)GetSettingFromReg(rKeyCurrentDevice, @"Gesture", str4PressEnableRegName) != 0; // throw if failed
             }
             catch
             {
-                _n4PressEnable = true;   // this part for compatibility of older driver
+                _b4PressEnable = true;   // this part for compatibility of older driver
                 DbgOut.WriteLineIf(true, "Read registry error " + str4PressEnableRegName);
             }
 	        
@@ -1841,7 +1841,7 @@ namespace DalviZa
 	    {
 	        get
 	        {
-	            if (_n4PressEnable == false) return 0;
+	            if (_b4PressEnable == false) return 0;
 	            return this._n4PressAction;
 
 	        }
@@ -1853,10 +1853,10 @@ namespace DalviZa
 	                SaveSettingToReg(this._n4PressAction, @"Gesture", str4PressActionRegName);
 	            }
 
-	            if (this._n4PressEnable != (this._n4PressAction != 0))
+	            if (this._b4PressEnable != (this._n4PressAction != 0))
 	            {
-	                this._n4PressEnable = (this._n4PressAction != 0);
-	                SaveSettingToReg(this._n4PressEnable ? 1 : 0, @"Gesture", str4PressEnableRegName);
+	                this._b4PressEnable = (this._n4PressAction != 0);
+	                SaveSettingToReg(this._b4PressEnable ? 1 : 0, @"Gesture", str4PressEnableRegName);
 	            }
 
 	            if (value == 6)
