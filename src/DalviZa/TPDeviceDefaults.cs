@@ -151,9 +151,9 @@ namespace DalviZa
                 int setval = 0;
 
                 if (strValue == "FALSE")
-                    setval = (int)0;
+                    setval = 0;
                 else if (strValue == "TRUE")
-                    setval = (int)1;
+                    setval = 1;
 
                 SetShowTrayIcon(setval);
             }
@@ -171,7 +171,7 @@ namespace DalviZa
         {
             get { return _bShowTrayIcon; }
             set {
-                _bShowTrayIcon = (value == true) ? true : false;
+                _bShowTrayIcon = value;
             }
         }
 
@@ -192,7 +192,7 @@ namespace DalviZa
         {
             get { return _bEnablePTPMode; }
             set {
-                _bEnablePTPMode = (value == true) ? true : false;
+                _bEnablePTPMode = value;
             }
         }
 
@@ -214,7 +214,7 @@ namespace DalviZa
             get { return _bEnableTouchpad; }
             set
             {
-                _bEnableTouchpad = (value == true) ? true : false;
+                _bEnableTouchpad = value;
             }
         }
 
@@ -236,7 +236,7 @@ namespace DalviZa
             get { return _bDisabledForUSB; }
             set
             {
-                _bDisabledForUSB = (value == true) ? true : false;
+                _bDisabledForUSB = value;
             }
         }
 
@@ -293,7 +293,7 @@ namespace DalviZa
         public static bool bEnable1FTaps
         {
             get { return _bEnable1FTaps; }
-            set { _bEnable1FTaps = (value == true) ? true : false; }
+            set { _bEnable1FTaps = value; }
         }
 
         public static void GetEnable1FScrollFromReg(RegistryKey rKeyCurrentDevice)
@@ -320,7 +320,7 @@ namespace DalviZa
         public static bool bEnable1FScroll
         {
             get { return _bEnable1FScroll; }
-            set { _bEnable1FScroll = (value == true) ? true : false; }
+            set { _bEnable1FScroll = value; }
         }
 
         public static void GetEnable1FInertialScrollFromReg(RegistryKey rKeyCurrentDevice)
@@ -347,7 +347,7 @@ namespace DalviZa
         public static bool bEnable1FInertialScroll
         {
             get { return _bEnable1FInertialScroll; }
-            set { _bEnable1FInertialScroll = (value == true) ? true : false; }
+            set { _bEnable1FInertialScroll = value; }
         }
 
         public static void GetInvert1FScrollDirectionFromReg(RegistryKey rKeyCurrentDevice)
@@ -374,7 +374,7 @@ namespace DalviZa
         public static bool bInvert1FScrollDirection
         {
             get { return _bInvert1FScrollDirection; }
-            set { _bInvert1FScrollDirection = (value == true) ? true : false; }
+            set { _bInvert1FScrollDirection = value; }
         }
 
         public static void GetEnable2FTapsFromReg(RegistryKey rKeyCurrentDevice)
@@ -401,7 +401,7 @@ namespace DalviZa
         public static bool bEnable2FTaps
         {
             get { return _bEnable2FTaps; }
-            set { _bEnable2FTaps = (value == true) ? true : false; }
+            set { _bEnable2FTaps = value; }
         }
 
         public static void GetEnable2FScrollFromReg(RegistryKey rKeyCurrentDevice)
@@ -428,7 +428,7 @@ namespace DalviZa
         public static bool bEnable2FScroll
         {
             get { return _bEnable2FScroll; }
-            set { _bEnable2FScroll = (value == true) ? true : false; }
+            set { _bEnable2FScroll = value; }
         }
 
         public static void GetEnable2FInertialScrollFromReg(RegistryKey rKeyCurrentDevice)
@@ -455,7 +455,7 @@ namespace DalviZa
         public static bool bEnable2FInertialScroll
         {
             get { return _bEnable2FInertialScroll; }
-            set { _bEnable2FInertialScroll = (value == true) ? true : false; }
+            set { _bEnable2FInertialScroll = value; }
         }
 
         public static void GetInvert2FScrollDirectionFromReg(RegistryKey rKeyCurrentDevice)
@@ -482,7 +482,7 @@ namespace DalviZa
         public static bool bInvert2FScrollDirection
         {
             get { return _bInvert2FScrollDirection; }
-            set { _bInvert2FScrollDirection = (value == true) ? true : false; }
+            set { _bInvert2FScrollDirection = value; }
         }
 
         public static void GetScrollSpeedSettingFromReg(RegistryKey rKeyCurrentDevice)
@@ -535,7 +535,7 @@ namespace DalviZa
         public static bool bEnableRotate
         {
             get { return _bEnableRotate; }
-            set { _bEnableRotate = (value == true) ? true : false; }
+            set { _bEnableRotate = value; }
         }
 
         public static void GetEnableZoomFromReg(RegistryKey rKeyCurrentDevice)
@@ -562,7 +562,7 @@ namespace DalviZa
         public static bool bEnableZoom
         {
             get { return _bEnableZoom; }
-            set { _bEnableZoom = (value == true) ? true : false; }
+            set { _bEnableZoom = value; }
         }
 
         public static void GetEnableInertialMovementFromReg(RegistryKey rKeyCurrentDevice)
@@ -589,7 +589,7 @@ namespace DalviZa
         public static bool bEnableInertialMovement
         {
             get { return _bEnableInertialMovement; }
-            set { _bEnableInertialMovement = (value == true) ? true : false; }
+            set { _bEnableInertialMovement = value; }
         }
 
         public static void Get3FlickUpActionFromReg(RegistryKey rKeyCurrentDevice)
