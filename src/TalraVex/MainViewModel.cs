@@ -72,7 +72,7 @@ namespace TalraVex
         private bool _is2FTapToClickOn;
         private bool _isRotateOn;
         private bool _isZoomOn;
-        private bool _isPanOn;
+        private bool _is2FPanOn;
         private bool _isInvert2FScrollDirectionOn;
         private bool _is2FPanInertialOn;
         private bool _is1FPanOn;
@@ -491,16 +491,16 @@ namespace TalraVex
             }
         }
         /// <summary>
-        /// The property name and the backing field name differ. The setter raises "Is2FPanOn",
-        /// which matches the property, and a binding needs exactly that name to refresh.
+        /// The setter raises "Is2FPanOn", which matches the property, and a binding needs exactly
+        /// that name to refresh.
         /// </summary>
         public bool Is2FPanOn
         {
-            get { return _isPanOn; }
+            get { return _is2FPanOn; }
             set
             {
-                if (_isPanOn == value) return;
-                _isPanOn = value;
+                if (_is2FPanOn == value) return;
+                _is2FPanOn = value;
                 RaisePropertyChanged("Is2FPanOn");
             }
         }
